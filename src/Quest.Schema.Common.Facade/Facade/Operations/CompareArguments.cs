@@ -1,7 +1,7 @@
 using System;
 using Quest.Schema.Common.Facade.Interfaces.Operations.Base;
 using Quest.Schema.Common.Interfaces.Options;
-using Quest.Schema.Common.Interfaces.OptionGroups;
+using static Quest.Schema.Common.Interfaces.OptionGroups;
 using Quest.Shared;
 
 namespace Quest.Schema.Common.Facade.Interfaces.Operations

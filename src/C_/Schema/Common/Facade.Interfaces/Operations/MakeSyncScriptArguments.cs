@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 
 using Quest.Schema.Common.Interfaces.Compare;
-using Quest.Schema.Common.Interfaces.OptionGroups;
+using static Quest.Schema.Common.Interfaces.OptionGroups;
 using Quest.Schema.Common.Interfaces.Options;
 using Quest.Schema.Common.Facade.Interfaces.Operations.Base;
 

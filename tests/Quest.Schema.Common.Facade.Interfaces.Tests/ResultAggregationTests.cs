@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Quest.Schema.Common.Facade.Interfaces;
 using Quest.Schema.Common.Facade.Interfaces.MultiTarget;
 using Xunit;
 

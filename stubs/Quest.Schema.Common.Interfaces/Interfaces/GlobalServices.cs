@@ -26,22 +26,16 @@ namespace Quest.Schema.Common.Interfaces
         public static void Register<T>(ProviderPlatforms platform, T service)
             where T : GlobalService
         {
-            lock (ms_services)
-            {
-                ms_services[new KeyValuePair<Type, ProviderPlatforms>(typeof(T), platform)] = service;
-            }
+            ms_services[new KeyValuePair<Type, ProviderPlatforms>(typeof(T), platform)] = service;
         }
 
         public static T Get<T>(ProviderPlatforms platform)
             where T : GlobalService
         {
             GlobalService service;
-            lock (ms_services)
+            if (!ms_services.TryGetValue(new KeyValuePair<Type, ProviderPlatforms>(typeof(T), platform), out service))
             {
-                if (!ms_services.TryGetValue(new KeyValuePair<Type, ProviderPlatforms>(typeof(T), platform), out service))
-                {
-                    throw new InvalidOperationException(string.Format("No {0} is registered for platform {1}", typeof(T).Name, platform));
-                }
+                throw new InvalidOperationException(string.Format("No {0} is registered for platform {1}", typeof(T).Name, platform));
             }
 
             return (T)service;

@@ -42,7 +42,6 @@ namespace Quest.Schema.Common.Interfaces.Options
     [Flags]
     public enum ApplyConfig
     {
-        None = 0,
         CheckValid = 1,
         Throw = 2
     }

@@ -127,7 +127,6 @@ namespace Quest.Schema.Common.Interfaces.Dependencies
     public enum DependSearcherOption
     {
         None = 0,
-        Referenced = 1,
-        Referencing = 2
+        Referenced = 1
     }
 }

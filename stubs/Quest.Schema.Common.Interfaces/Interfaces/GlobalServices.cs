@@ -47,14 +47,14 @@ namespace Quest.Schema.Common.Interfaces
         private static readonly Regex ms_lineRegex = new Regex(@"\bline\s+(\d+)", RegexOptions.IgnoreCase);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TypeNameLocalizerImpl m_typeNameLocalizer;
+        private readonly DictionaryLocalizer m_typeNameLocalizer;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private readonly NameGenerator m_nameGenerator = new NameGenerator();
 
         public SchemaService(IDictionary<int, string> typeNames)
         {
-            m_typeNameLocalizer = new TypeNameLocalizerImpl(typeNames);
+            m_typeNameLocalizer = new DictionaryLocalizer(typeNames);
         }
 
         public ILocalizer<int, string> TypeNameLocalizer
@@ -82,11 +82,11 @@ namespace Quest.Schema.Common.Interfaces
             return new ExecutionMessage[] { new ExecutionMessage(string.Format("Script error at line {0}", line), exception.Message, line) };
         }
 
-        private sealed class TypeNameLocalizerImpl : ILocalizer<int, string>
+        private sealed class DictionaryLocalizer : ILocalizer<int, string>
         {
             private readonly Dictionary<int, string> m_typeNames;
 
-            public TypeNameLocalizerImpl(IDictionary<int, string> typeNames)
+            public DictionaryLocalizer(IDictionary<int, string> typeNames)
             {
                 m_typeNames = new Dictionary<int, string>(typeNames);
             }

@@ -18,12 +18,6 @@ namespace Quest.Schema.Common.Interfaces.Sources
         {
             m_name = name;
         }
-
-        public string Name
-        {
-            [DebuggerStepThrough]
-            get { return m_name; }
-        }
     }
 
     [Serializable]

@@ -13,6 +13,8 @@ namespace Quest.Schema.Common.Facade.Interfaces.Tests
         [InlineData(ResultValue.Fail, new[] { ResultValue.Fail, ResultValue.ExceptionOccurred })]
         [InlineData(ResultValue.SuccessWithSomeFails, new[] { ResultValue.SuccessWithWarnings, ResultValue.ExceptionOccurred })]
         [InlineData(ResultValue.SuccessWithWarnings, new[] { ResultValue.Success, ResultValue.SuccessWithWarnings })]
+        [InlineData(ResultValue.SuccessWithSomeFails, new[] { ResultValue.Success, ResultValue.SuccessWithSomeFails })]
+        [InlineData(ResultValue.SuccessWithSomeFails, new[] { ResultValue.SuccessWithSomeFails, ResultValue.Fail })]
         public void GetResultFromOperationResultCollection_AggregatesResults(ResultValue expected, ResultValue[] results)
         {
             List<OperationResult> operationResults = new List<OperationResult>();

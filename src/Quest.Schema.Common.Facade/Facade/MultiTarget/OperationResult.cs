@@ -26,8 +26,8 @@ namespace Quest.Schema.Common.Facade.Interfaces.MultiTarget
 
 			return results.Contains(ResultValue.Canceled) ? 
 				ResultValue.Canceled : 
-				(results.Contains(ResultValue.ExceptionOccurred) || results.Contains(ResultValue.Fail)) ? 
-					(!results.Contains(ResultValue.Success) && !results.Contains(ResultValue.SuccessWithWarnings)) ?
+				(results.Contains(ResultValue.ExceptionOccurred) || results.Contains(ResultValue.Fail) || results.Contains(ResultValue.SuccessWithSomeFails)) ? 
+					(!results.Contains(ResultValue.Success) && !results.Contains(ResultValue.SuccessWithWarnings) && !results.Contains(ResultValue.SuccessWithSomeFails)) ?
 						ResultValue.Fail :
 						ResultValue.SuccessWithSomeFails :
 					results.Contains(ResultValue.SuccessWithWarnings) ?

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace Quest.Schema.Common.Facade.Interfaces.Exceptions
 {
   /// <summary>
-  /// Нескольких ошибки при работе фасадах
+  /// Несколько ошибок при работе фасадов
   /// </summary>
   [Serializable]
   public sealed class FacadeMultiException<TKey> : ApplicationException

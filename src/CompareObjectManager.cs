@@ -11,7 +11,6 @@ using Quest.Schema.Common.Interfaces.Viewer;
 using Quest.Shared;
 using Quest.Schema.Common.Interfaces.SyncObjects;
 using Quest.Shared.Localization;
-using Quest;
 
 namespace Quest.Schema.Common.Facade.Interfaces
 {
@@ -24,7 +23,7 @@ namespace Quest.Schema.Common.Facade.Interfaces
 			SchemaFacadeService service = GlobalServices.Get<SchemaFacadeService>(facade.Platform);
 			foreach (SelectedRowObject<PairModelTreeViewNodeContent> obj in service.GetComparedObjectsByDefault(facade, onlyNonEqual))
 			{
-				result.Add(new ComparedObject(obj.Content.Status, ((ViewNodeContent)obj.Content).TypeIndex, obj.Node.Levels));
+				result.Add(new ComparedObject(obj.Content.Status, obj.Content.TypeIndex, obj.Node.Levels));
 			}
 			result.Sort(delegate(ComparedObject one, ComparedObject other)
 						{

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using Quest.Schema.Common.Facade.Interfaces;
 using Quest.Schema.Common.Facade.Interfaces.MultiTarget;
-using ResultValue = Quest.Schema.Common.Facade.Interfaces.ResultValue;
 
 namespace Quest.Schema.Common.Facade.Interfaces.EventArguments
 {

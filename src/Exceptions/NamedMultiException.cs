@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection.Emit;
 using System.Runtime.Serialization;
 using System.Diagnostics;
 

@@ -137,7 +137,7 @@ namespace Quest.Schema.Common.Facade.Interfaces.MultiTarget
 			if (!ReferenceEquals(exception, null))
 			{
                 SchemaService service = GlobalServices.Get<SchemaService>(platform);
-                if (exception is Quest.Schema.Common.Interfaces.Exceptions.RunScriptException)
+                if (exception is RunScriptException)
 				{
 					switch (type)
 					{

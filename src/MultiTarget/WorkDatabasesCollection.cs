@@ -55,9 +55,9 @@ namespace Quest.Schema.Common.Facade.Interfaces.MultiTarget
 
 		public IEnumerable<WorkDatabase> GetDatabases(IList<Int32> indexes)
 		{
-			foreach (Int32 _index in indexes)
+			foreach (Int32 index in indexes)
 			{
-				yield return this[_index];
+				yield return this[index];
 			}
 		}
 
@@ -83,8 +83,7 @@ namespace Quest.Schema.Common.Facade.Interfaces.MultiTarget
 
 			foreach (Int32 index in repositoryIndexes)
 			{
-				WorkDatabase repository = this[index];
-				connections.Add(repository.Conn);
+				connections.Add(this[index].Conn);
 			}
 
 			return connections.AsReadOnly();

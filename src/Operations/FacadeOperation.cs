@@ -4,7 +4,7 @@ namespace Quest.Schema.Common.Facade.Interfaces.Operations
 {
 	[Serializable]
 	public sealed class FacadeOperation<TArguments> :
-		Quest.Schema.Common.Facade.Interfaces.Operations.Base.Operation<TArguments> where TArguments : Quest.Schema.Common.Facade.Interfaces.Operations.Base.Arguments 
+		Base.Operation<TArguments> where TArguments : Base.Arguments
 	{
 		public FacadeOperation(Base.OperationInfo<FacadeOperationInfoContent, TArguments> info, TArguments arguments)
 			: base(info, arguments)
